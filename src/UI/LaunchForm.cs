@@ -1,0 +1,54 @@
+using D07.Client.Helpers;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace D07.Client.UI
+{
+    /// <summary>
+    /// 主窗口: the menu tiles and the choice of language
+    /// </summary>
+    public partial class LaunchForm : Form, IMultLang
+    {
+        public LaunchForm()
+        {
+            InitializeComponent();
+            ddlLanguage.DisplayMember = "DisPlayName";
+            ddlLanguage.Items.AddRange(LangHelper.LangList);
+            ddlLanguage.SelectedItem = LangHelper.CurrrentInfo;
+            // Wired after the current language is selected, so that selection changes nothing.
+            ddlLanguage.SelectedIndexChanged += new EventHandler(ddlLanguage_SelectedIndexChanged);
+            ApplyLang();
+        }
+
+        private void ddlLanguage_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            LangInfo info = (LangInfo)ddlLanguage.SelectedItem;
+            if (LangHelper.ChangeLanguage(info.FileName))
+            {
+                ApplyLang();
+            }
+        }
+
+        private void mainMenuCarSetting_MouseEnter(object sender, EventArgs e)
+        {
+            mainMenuCarSetting.SwitchMode(true);
+        }
+
+        private void mainMenuCarSetting_MouseLeave(object sender, EventArgs e)
+        {
+            mainMenuCarSetting.SwitchMode(false);
+        }
+
+        #region 多语言支持
+        public Dictionary<string, string> LangWords { get; set; }
+        public void ApplyLang()
+        {
+            LangWords = LangHelper.CurrentWords;
+            this.Text = LangWords["100_1"];
+            mainMenuCarSetting.MenuText = LangWords["100_2"];
+            labLanguage.Text = LangWords["100_3"];
+        }
+        #endregion
+    }
+}
