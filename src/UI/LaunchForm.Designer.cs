@@ -62,6 +62,7 @@ namespace D07.Client.UI
             this.mainMenuCarSetting.TabIndex = 2;
             this.mainMenuCarSetting.TextColor = System.Drawing.Color.Black;
             this.mainMenuCarSetting.TextColorOnHover = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(13)))), ((int)(((byte)(30)))));
+            this.mainMenuCarSetting.Click += new System.EventHandler(this.mainMenuCarSetting_Click);
             this.mainMenuCarSetting.MouseEnter += new System.EventHandler(this.mainMenuCarSetting_MouseEnter);
             this.mainMenuCarSetting.MouseLeave += new System.EventHandler(this.mainMenuCarSetting_MouseLeave);
             // 

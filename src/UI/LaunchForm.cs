@@ -1,4 +1,5 @@
 using D07.Client.Helpers;
+using D07.Client.UI.Forms;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -27,6 +28,15 @@ namespace D07.Client.UI
             if (LangHelper.ChangeLanguage(info.FileName))
             {
                 ApplyLang();
+            }
+        }
+
+        private void mainMenuCarSetting_Click(object sender, EventArgs e)
+        {
+            // A new window each time, so its panel is built in the current language.
+            using (CarSettingForm form = new CarSettingForm())
+            {
+                form.ShowDialog(this);
             }
         }
 

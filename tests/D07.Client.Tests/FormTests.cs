@@ -39,5 +39,62 @@ namespace D07.Client.Tests
                 Assert.Equal("English.lng", KeptLanguage(dir));
             }
         }
+
+        [Fact]
+        public void TheCarSettingsScreenShowsTheUnitsValuesAndSendsEachChange()
+        {
+            unit.SetFuelType(FuelTypes.LPG);
+            unit.SetCylinders(4);
+            unit.SetIgnitionType(IgnitionTypes.Coil);
+            unit.SetInjection(Injections.Injection);
+            unit.SetPRMSource(PRMSources.Sensor);
+            unit.SetNoInjAutoOff(false);
+            unit.SetHotStart(false);
+            using (CarSettingForm form = new CarSettingForm())
+            {
+                form.Show();
+                Assert.True(Find<CarSettingMenu>(form, "menuCarParameters").IsCurrent);
+                Assert.Equal(4, Find<ComboBox>(form, "ddlCylinders").SelectedValue);
+                Assert.True(Find<RadioButton>(form, "rbLPG").Checked);
+
+                Find<RadioButton>(form, "rbCNG").Checked = true;
+                Find<ComboBox>(form, "ddlCylinders").SelectedIndex = 0;
+                Find<ComboBox>(form, "ddlIgnitionType").SelectedIndex = 2;
+                Find<ComboBox>(form, "ddlInjection").SelectedIndex = 1;
+                Find<RadioButton>(form, "rbInjectionNozzle").Checked = true;
+                Find<CheckBox>(form, "cbNoInjAutoOff").Checked = true;
+                Find<CheckBox>(form, "cbHotStart").Checked = true;
+            }
+
+            CarParametersSettings held = unit.GetECUSetting().CarParmamters;
+            Assert.Equal(Xml(new CarParametersSettings
+            {
+                FuelType = FuelTypes.CNG,
+                Cylinders = 3,
+                IgnitionType = IgnitionTypes.SingleCoil,
+                Injection = Injections.SingleInjectionector,
+                PRMSource = PRMSources.Nozzle,
+                NoInjAutoOff = true,
+                HotStart = true
+            }), Xml(held));
+        }
+
+        [Fact]
+        public void OfflineTheScreenShowsTheDefaultsAndKeepsChangesOffTheUnit()
+        {
+            string held = Xml(unit.GetECUSetting());
+            unit.Status.IsConniction = false;
+            JobSettingHelper.JobSettings = null;
+            using (CarSettingForm form = new CarSettingForm())
+            {
+                form.Show();
+                Assert.Equal(Xml(FromXml<JobSettings>(Resources.JobSetting)), Xml(JobSettingHelper.JobSettings));
+
+                Find<CheckBox>(form, "cbHotStart").Checked = !JobSettingHelper.JobSettings.CarParmamters.HotStart;
+                Assert.Equal(Find<CheckBox>(form, "cbHotStart").Checked, JobSettingHelper.JobSettings.CarParmamters.HotStart);
+            }
+            unit.Status.IsConniction = true;
+            Assert.Equal(held, Xml(unit.GetECUSetting()));
+        }
     }
 }

@@ -22,6 +22,32 @@ namespace D07.Client.Tests
             SharedValueHelper.ConnictMode = ConnictModes.Normal;
         }
 
+        /// <summary>
+        /// The unit's settings as exported, with one value changed in every section.
+        /// </summary>
+        JobSettings ExportAndEdit(string file)
+        {
+            JobSettingHelper.LoadFromDevice();
+            JobSettingHelper.SaveToFile(file);
+            JobSettings edited = FromXml<JobSettings>(File.ReadAllText(file));
+            edited.Calibration.Alfa += 7;
+            edited.Calibration.EnableMapTable = !edited.Calibration.EnableMapTable;
+            edited.CarParmamters.FuelType = edited.CarParmamters.FuelType == FuelTypes.LPG ? FuelTypes.CNG : FuelTypes.LPG;
+            edited.CarParmamters.Cylinders = edited.CarParmamters.Cylinders == 3 ? 4 : 3;
+            edited.CarParmamters.HotStart = !edited.CarParmamters.HotStart;
+            edited.Sensors.GasLevel += 1;
+            edited.Switch.OrderDelay += 2;
+            edited.MapTable.RPMHeads[0] += 50;
+            edited.MapTable.Data[5] += 3;
+            edited.MapTable.ExtraThreshold += 4;
+            edited.TempCorrection.RedTemp.Temps[1] += 5;
+            edited.TempCorrection.RedTemp.Corrections[2] -= 1;
+            edited.TempCorrection.GasTemp.Temps[3] += 5;
+            edited.TempCorrection.GasTemp.Corrections[4] -= 1;
+            File.WriteAllText(file, Xml(edited));
+            return edited;
+        }
+
         [Fact]
         public void TheBuiltInSettingsAreCompleteAndFitTheUnit()
         {
@@ -45,6 +71,39 @@ namespace D07.Client.Tests
                 Assert.Equal(pair.Item1.Temps.Length, pair.Item2.Temps.Length);
                 Assert.Equal(pair.Item1.Corrections.Length, pair.Item2.Corrections.Length);
             }
+        }
+
+        [Fact]
+        public void ExportThenImportSendsTheFileToTheUnit()
+        {
+            string file = Path.Combine(dir, "settings.xml");
+            JobSettings edited = ExportAndEdit(file);
+            int readTimeOut = unit.Setting.ReadTimeOut;
+
+            JobSettingHelper.LoadFromFile(file);
+
+            Assert.Equal(Xml(edited), Xml(JobSettingHelper.JobSettings));
+            JobSettingHelper.LoadFromDevice();
+            Assert.Equal(Xml(edited), Xml(JobSettingHelper.JobSettings));
+            Assert.Equal(readTimeOut, unit.Setting.ReadTimeOut);
+        }
+
+        [Theory]
+        [InlineData(false, ConnictModes.Normal)]
+        [InlineData(true, ConnictModes.Disable)]
+        public void OfflineOrDisabledImportOnlyReplacesTheSettings(bool attached, ConnictModes mode)
+        {
+            string file = Path.Combine(dir, "settings.xml");
+            JobSettings edited = ExportAndEdit(file);
+            string held = Xml(unit.GetECUSetting());
+            unit.Status.IsConniction = attached;
+            SharedValueHelper.ConnictMode = mode;
+
+            JobSettingHelper.LoadFromFile(file);
+
+            Assert.Equal(Xml(edited), Xml(JobSettingHelper.JobSettings));
+            unit.Status.IsConniction = true;
+            Assert.Equal(held, Xml(unit.GetECUSetting()));
         }
     }
 }
