@@ -41,6 +41,31 @@ namespace D07.Client.Tests
         }
 
         [Fact]
+        public void HoveringTheCarSettingsTileShowsTheHoverLook()
+        {
+            using (LaunchForm form = new LaunchForm())
+            {
+                form.Show();
+                MainMenuItem tile = Find<MainMenuItem>(form, "mainMenuCarSetting");
+                Control shadow = Find<Control>(tile, "pbMenuShadow");
+                Control text = Find<Control>(tile, "labMenuText");
+
+                Raise(tile, "OnMouseEnter");
+                Assert.False(shadow.Visible);
+                Assert.Equal(tile.TextColorOnHover, text.ForeColor);
+
+                Raise(tile, "OnMouseLeave");
+                Assert.True(shadow.Visible);
+                Assert.Equal(tile.TextColor, text.ForeColor);
+            }
+        }
+
+        static void Raise(Control control, string method)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
         public void TheCarSettingsScreenShowsTheUnitsValuesAndSendsEachChange()
         {
             unit.SetFuelType(FuelTypes.LPG);
@@ -95,6 +120,33 @@ namespace D07.Client.Tests
             }
             unit.Status.IsConniction = true;
             Assert.Equal(held, Xml(unit.GetECUSetting()));
+        }
+
+        [Theory]
+        [InlineData(3, 0)]
+        [InlineData(4, 1)]
+        public void SetControlsStateSelectsTheCylindersAndSendsNothing(int cylinders, int index)
+        {
+            using (CarSettingForm form = new CarSettingForm())
+            {
+                form.Show();
+                CarParametersSettings shown = unit.GetECUSetting().CarParmamters;
+                string held = Xml(unit.GetECUSetting());
+
+                Find<CarParametersSettingsPanel>(form, "carParametersSettingsPanel").SetControlsState(new CarParametersSettings
+                {
+                    FuelType = shown.FuelType == FuelTypes.LPG ? FuelTypes.CNG : FuelTypes.LPG,
+                    Cylinders = cylinders,
+                    IgnitionType = shown.IgnitionType == IgnitionTypes.Coil ? IgnitionTypes.DoubleCoil : IgnitionTypes.Coil,
+                    Injection = shown.Injection == Injections.Injection ? Injections.DoubleInjectionector : Injections.Injection,
+                    PRMSource = shown.PRMSource == PRMSources.Sensor ? PRMSources.Nozzle : PRMSources.Sensor,
+                    NoInjAutoOff = !shown.NoInjAutoOff,
+                    HotStart = !shown.HotStart
+                });
+
+                Assert.Equal(index, Find<ComboBox>(form, "ddlCylinders").SelectedIndex);
+                Assert.Equal(held, Xml(unit.GetECUSetting()));
+            }
         }
     }
 }

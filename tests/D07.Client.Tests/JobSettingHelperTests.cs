@@ -105,5 +105,17 @@ namespace D07.Client.Tests
             unit.Status.IsConniction = true;
             Assert.Equal(held, Xml(unit.GetECUSetting()));
         }
+
+        [Fact]
+        public void SaveWithNothingLoadedWritesTheBuiltInDefaults()
+        {
+            string file = Path.Combine(dir, "defaults.xml");
+            unit.Status.IsConniction = false;
+            JobSettingHelper.JobSettings = null;
+
+            JobSettingHelper.SaveToFile(file);
+
+            Assert.Equal(Xml(FromXml<JobSettings>(Resources.JobSetting)), Xml(FromXml<JobSettings>(File.ReadAllText(file))));
+        }
     }
 }
