@@ -38,6 +38,13 @@ namespace D07.Client.UI
             {
                 form.ShowDialog(this);
             }
+            // Program's error handler closed every window; Mono's main loop would wait forever,
+            // so end here as Main would after Run.
+            if (IsDisposed)
+            {
+                UICommon.Clear();
+                Environment.Exit(0);
+            }
         }
 
         private void mainMenuCarSetting_MouseEnter(object sender, EventArgs e)
