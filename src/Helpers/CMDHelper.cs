@@ -29,9 +29,10 @@ namespace D07.Client.Helpers
             bool isSuccess = false;
             try
             {
-                // TryEnter waits at most lockTimeOut milliseconds; func runs after this call
-                // whether or not the lock was obtained.
+                // TryEnter waits at most lockTimeOut milliseconds; without the lock func does not
+                // run and the wait is reported as a timeout.
                 lockTaken = Monitor.TryEnter(_SyncRoot, lockTimeOut);
+                if (!lockTaken) throw new TimeoutException();
                 model = func();
                 isSuccess = true;
             }
@@ -77,6 +78,7 @@ namespace D07.Client.Helpers
             try
             {
                 lockTaken = Monitor.TryEnter(_SyncRoot, lockTimeOut);
+                if (!lockTaken) throw new TimeoutException();
                 func();
                 isSuccess = true;
             }

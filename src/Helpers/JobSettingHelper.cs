@@ -17,13 +17,12 @@ namespace D07.Client.Helpers
         /// </summary>
         public static void LoadFromDevice()
         {
-            // JobSettings is replaced before the reads, so an exception from any read leaves it
-            // holding this partly empty object.
-            JobSettings = new JobSettings();
             JobSettings devSet = DeviceController.Instence.GetECUSetting();
             MapTableSettings mapTable = DeviceController.Instence.GetMapTable();
             TempCorrectionSet redSet = DeviceController.Instence.GetRedTempCorrectionSettings();
             TempCorrectionSet gasSet = DeviceController.Instence.GetGasTempCorrectionSettings();
+            // Replaced only after all four reads, so a failed read leaves the old settings.
+            JobSettings = new JobSettings();
             JobSettings.TempCorrection = new TempCorrectionSettings();
 
             JobSettings.Calibration = devSet.Calibration;
@@ -43,11 +42,10 @@ namespace D07.Client.Helpers
         /// <param name="file"></param>
         public static void SaveToFile(string file)
         {
-            // With no settings loaded, the built-in defaults are used; when connected,
-            // LoadFromFile also sends those defaults to the unit before this save.
+            // With no settings loaded, the built-in defaults are used, without sending them to the unit.
             if (JobSettings == null)
             {
-                LoadFromFile();
+                JobSettings = new XmlSerializer(typeof(JobSettings)).Deserialize(new StringReader(Properties.Resources.JobSetting)) as JobSettings;
             }
             try
             {
@@ -110,6 +108,7 @@ namespace D07.Client.Helpers
                     catch (Exception ex)
                     {
                         Console.WriteLine(ex.Message);
+                        throw;
                     }
                     finally
                     {

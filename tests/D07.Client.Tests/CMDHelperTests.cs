@@ -82,6 +82,35 @@ namespace D07.Client.Tests
         }
 
         [Fact]
+        public void WithoutTheLockTheCommandDoesNotRunAndTimesOut()
+        {
+            var timeouts = new List<TimeoutException>();
+            var helper = new CMDHelper { TimeOutHanlder = timeouts.Add };
+            int runs = 0;
+            using (var held = new ManualResetEventSlim())
+            using (var release = new ManualResetEventSlim())
+            {
+                Task holder = Task.Run(() =>
+                {
+                    lock (CMDHelper._SyncRoot)
+                    {
+                        held.Set();
+                        release.Wait();
+                    }
+                });
+                held.Wait();
+
+                Assert.False(helper.CMDWarperWithLock(() => { runs++; }, 50));
+                Assert.False(helper.CMDWarperWithLock(() => { runs++; return "read"; }, out string model, 50));
+                release.Set();
+                holder.Wait();
+            }
+
+            Assert.Equal(0, runs);
+            Assert.Equal(2, timeouts.Count);
+        }
+
+        [Fact]
         public void AfterDisposeNothingIsReported()
         {
             int reported = 0;

@@ -106,16 +106,34 @@ namespace D07.Client.Tests
             Assert.Equal(held, Xml(unit.GetECUSetting()));
         }
 
-        [Fact]
-        public void SaveWithNothingLoadedWritesTheBuiltInDefaults()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SaveWithNothingLoadedWritesTheBuiltInDefaults(bool attached)
         {
             string file = Path.Combine(dir, "defaults.xml");
-            unit.Status.IsConniction = false;
+            unit.SetAlfa(1);
+            string held = Xml(unit.GetECUSetting());
+            unit.Status.IsConniction = attached;
             JobSettingHelper.JobSettings = null;
 
             JobSettingHelper.SaveToFile(file);
 
             Assert.Equal(Xml(FromXml<JobSettings>(Resources.JobSetting)), Xml(FromXml<JobSettings>(File.ReadAllText(file))));
+            unit.Status.IsConniction = true;
+            Assert.Equal(held, Xml(unit.GetECUSetting()));
+        }
+
+        [Fact]
+        public void AFailedReadKeepsTheLoadedSettings()
+        {
+            JobSettingHelper.LoadFromDevice();
+            string loaded = Xml(JobSettingHelper.JobSettings);
+            unit.Status.IsConniction = false;
+
+            Assert.Throws<TimeoutException>(() => JobSettingHelper.LoadFromDevice());
+
+            Assert.Equal(loaded, Xml(JobSettingHelper.JobSettings));
         }
     }
 }
