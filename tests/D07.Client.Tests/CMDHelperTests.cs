@@ -90,7 +90,7 @@ namespace D07.Client.Tests
             using (var held = new ManualResetEventSlim())
             using (var release = new ManualResetEventSlim())
             {
-                Task holder = Task.Run(() =>
+                var holder = new Thread(() =>
                 {
                     lock (CMDHelper._SyncRoot)
                     {
@@ -98,12 +98,13 @@ namespace D07.Client.Tests
                         release.Wait();
                     }
                 });
+                holder.Start();
                 held.Wait();
 
                 Assert.False(helper.CMDWarperWithLock(() => { runs++; }, 50));
                 Assert.False(helper.CMDWarperWithLock(() => { runs++; return "read"; }, out string model, 50));
                 release.Set();
-                holder.Wait();
+                holder.Join();
             }
 
             Assert.Equal(0, runs);
