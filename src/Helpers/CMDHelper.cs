@@ -38,9 +38,9 @@ namespace D07.Client.Helpers
             }
             catch (TimeoutException ex)
             {
-                if (this.TimeOutHanlder != null)
+                if (this.TimeOutHandler != null)
                 {
-                    TimeOutHanlder(ex);
+                    TimeOutHandler(ex);
                 }
             }
             catch (ReadErrorDataException ex)
@@ -84,9 +84,9 @@ namespace D07.Client.Helpers
             }
             catch (TimeoutException ex)
             {
-                if (this.TimeOutHanlder != null)
+                if (this.TimeOutHandler != null)
                 {
-                    TimeOutHanlder(ex);
+                    TimeOutHandler(ex);
                 }
             }
             catch (ReadErrorDataException ex)
@@ -126,9 +126,9 @@ namespace D07.Client.Helpers
             }
             catch (TimeoutException ex)
             {
-                if (this.TimeOutHanlder != null)
+                if (this.TimeOutHandler != null)
                 {
-                    TimeOutHanlder(ex);
+                    TimeOutHandler(ex);
                 }
             }
             catch (ReadErrorDataException ex)
@@ -157,9 +157,9 @@ namespace D07.Client.Helpers
             }
             catch (TimeoutException ex)
             {
-                if (this.TimeOutHanlder != null)
+                if (this.TimeOutHandler != null)
                 {
-                    TimeOutHanlder(ex);
+                    TimeOutHandler(ex);
                 }
             }
             catch (ReadErrorDataException ex)
@@ -174,7 +174,7 @@ namespace D07.Client.Helpers
                 System.Console.WriteLine(ex.Message);
             }
         }
-        public Action<TimeoutException> TimeOutHanlder { get; set; }
+        public Action<TimeoutException> TimeOutHandler { get; set; }
 
         public Action<ReadErrorDataException> ReadErrorDataHandler { get; set; }
 
@@ -184,7 +184,7 @@ namespace D07.Client.Helpers
         /// </summary>
         public void Dispose()
         {
-            this.TimeOutHanlder = null;
+            this.TimeOutHandler = null;
             this.ReadErrorDataHandler = null;
         }
     }

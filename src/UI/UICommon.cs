@@ -20,7 +20,7 @@ namespace D07.Client.UI
                 if (cmdHelper == null)
                 {
                     cmdHelper = new CMDHelper();
-                    cmdHelper.TimeOutHanlder = ex => MessageBox.Show(ex.Message);
+                    cmdHelper.TimeOutHandler = ex => MessageBox.Show(ex.Message);
                     cmdHelper.ReadErrorDataHandler = ex => MessageBox.Show(ex.Message);
                 }
                 return cmdHelper;

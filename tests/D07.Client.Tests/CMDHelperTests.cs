@@ -47,7 +47,7 @@ namespace D07.Client.Tests
         {
             var timeouts = new List<TimeoutException>();
             var readErrors = new List<ReadErrorDataException>();
-            var helper = new CMDHelper { TimeOutHanlder = timeouts.Add, ReadErrorDataHandler = readErrors.Add };
+            var helper = new CMDHelper { TimeOutHandler = timeouts.Add, ReadErrorDataHandler = readErrors.Add };
 
             bool? success = Run(helper, wrapper, () =>
             {
@@ -85,7 +85,7 @@ namespace D07.Client.Tests
         public void WithoutTheLockTheCommandDoesNotRunAndTimesOut()
         {
             var timeouts = new List<TimeoutException>();
-            var helper = new CMDHelper { TimeOutHanlder = timeouts.Add };
+            var helper = new CMDHelper { TimeOutHandler = timeouts.Add };
             int runs = 0;
             using (var held = new ManualResetEventSlim())
             using (var release = new ManualResetEventSlim())
@@ -115,7 +115,7 @@ namespace D07.Client.Tests
         public void AfterDisposeNothingIsReported()
         {
             int reported = 0;
-            var helper = new CMDHelper { TimeOutHanlder = e => reported++, ReadErrorDataHandler = e => reported++ };
+            var helper = new CMDHelper { TimeOutHandler = e => reported++, ReadErrorDataHandler = e => reported++ };
             helper.Dispose();
 
             Assert.False(helper.CMDWarperWithLock(() => { throw new TimeoutException(); }));
