@@ -12,7 +12,7 @@ namespace D07.Client.Helpers
     class LangHelper
     {
         public static LangInfo[] LangList { get; private set; }
-        public static LangInfo CurrrentInfo { get; private set; }
+        public static LangInfo CurrentInfo { get; private set; }
         public static Dictionary<string, string> CurrentWords { get; private set; }
 
         /// <summary>
@@ -180,14 +180,14 @@ namespace D07.Client.Helpers
             }
             // CurrentWords is only replaced after the whole file has parsed, so a bad file keeps
             // the previous words.
-            CurrrentInfo = LangList.Single(m => m.FileName == langfile);
+            CurrentInfo = LangList.Single(m => m.FileName == langfile);
             CurrentWords = tempDict;
             //重新写入文件
             string file = Path.Combine(Directory.GetCurrentDirectory(), "language.ini");
             // Persist the choice so the next start loads the same file.
             using (StreamWriter sw = new StreamWriter(file, false, Encoding.GetEncoding("gb2312")))
             {
-                sw.WriteLine(CurrrentInfo.FileName);
+                sw.WriteLine(CurrentInfo.FileName);
                 sw.Write("2.3");
                 sw.Close();
             }

@@ -16,7 +16,7 @@ namespace D07.Client.UI
             InitializeComponent();
             ddlLanguage.DisplayMember = "DisPlayName";
             ddlLanguage.Items.AddRange(LangHelper.LangList);
-            ddlLanguage.SelectedItem = LangHelper.CurrrentInfo;
+            ddlLanguage.SelectedItem = LangHelper.CurrentInfo;
             // Wired after the current language is selected, so that selection changes nothing.
             ddlLanguage.SelectedIndexChanged += new EventHandler(ddlLanguage_SelectedIndexChanged);
             ApplyLang();

@@ -18,7 +18,7 @@ namespace D07.Client.Tests
         {
             string dir = FirstStart(culture);
 
-            Assert.Equal(file, LangHelper.CurrrentInfo.FileName);
+            Assert.Equal(file, LangHelper.CurrentInfo.FileName);
             Assert.Equal(fuelType, LangHelper.CurrentWords["302_1"]);
             Assert.Equal(file, KeptLanguage(dir));
         }
@@ -32,7 +32,7 @@ namespace D07.Client.Tests
 
             LangHelper.InitLanguage();
 
-            Assert.Equal("English.lng", LangHelper.CurrrentInfo.FileName);
+            Assert.Equal("English.lng", LangHelper.CurrentInfo.FileName);
         }
 
         [Fact]
