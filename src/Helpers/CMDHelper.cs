@@ -21,7 +21,7 @@ namespace D07.Client.Helpers
         /// <param name="func"></param>
         /// <param name="lockTimeOut"></param>
         /// <returns></returns>
-        public bool CMDWarperWithLock<T>(Func<T> func, out T model, int lockTimeOut = 1000) where T : class
+        public bool CMDWrapperWithLock<T>(Func<T> func, out T model, int lockTimeOut = 1000) where T : class
         {
             bool lockTaken = false;
             model = null;
@@ -70,7 +70,7 @@ namespace D07.Client.Helpers
         /// <param name="func"></param>
         /// <param name="lockTimeOut"></param>
         /// <returns></returns>
-        public bool CMDWarperWithLock(Action func, int lockTimeOut = 1000)
+        public bool CMDWrapperWithLock(Action func, int lockTimeOut = 1000)
         {
             bool lockTaken = false;
             //用于确保测试前一个指令执行完毕
@@ -115,7 +115,7 @@ namespace D07.Client.Helpers
         /// <typeparam name="T"></typeparam>
         /// <param name="func"></param>
         /// <returns></returns>
-        public bool CMDWarper<T>(Func<T> func, out T model)
+        public bool CMDWrapper<T>(Func<T> func, out T model)
         {
             bool isSuccess = false;
             model = default(T);
@@ -149,7 +149,7 @@ namespace D07.Client.Helpers
         /// 不加锁不会等待结果
         /// </summary>
         /// <param name="func"></param>
-        public void CMDWarper(Action func)
+        public void CMDWrapper(Action func)
         {
             try
             {

@@ -12,7 +12,7 @@ namespace D07.Client.Tests
     {
         public static IEnumerable<object[]> WrappersAndErrors()
         {
-            foreach (string wrapper in new[] { "WithLock", "WithLock<T>", "Warper", "Warper<T>" })
+            foreach (string wrapper in new[] { "WithLock", "WithLock<T>", "Wrapper", "Wrapper<T>" })
             {
                 foreach (string error in new[] { "none", "timeout", "read", "other" })
                 {
@@ -30,13 +30,13 @@ namespace D07.Client.Tests
             switch (wrapper)
             {
                 case "WithLock":
-                    return helper.CMDWarperWithLock(command);
+                    return helper.CMDWrapperWithLock(command);
                 case "WithLock<T>":
-                    return helper.CMDWarperWithLock(() => { command(); return "read"; }, out model) && model == "read";
-                case "Warper<T>":
-                    return helper.CMDWarper(() => { command(); return "read"; }, out model) && model == "read";
+                    return helper.CMDWrapperWithLock(() => { command(); return "read"; }, out model) && model == "read";
+                case "Wrapper<T>":
+                    return helper.CMDWrapper(() => { command(); return "read"; }, out model) && model == "read";
                 default:
-                    helper.CMDWarper(command);
+                    helper.CMDWrapper(command);
                     return null;
             }
         }
@@ -68,8 +68,8 @@ namespace D07.Client.Tests
         public async Task TheSharedLockIsFreeAgainAfterAFailure()
         {
             var helper = new CMDHelper();
-            helper.CMDWarperWithLock(() => { throw new TimeoutException(); });
-            helper.CMDWarperWithLock<string>(() => { throw new InvalidOperationException(); }, out _);
+            helper.CMDWrapperWithLock(() => { throw new TimeoutException(); });
+            helper.CMDWrapperWithLock<string>(() => { throw new InvalidOperationException(); }, out _);
 
             bool free = await Task.Run(() =>
             {
@@ -101,8 +101,8 @@ namespace D07.Client.Tests
                 holder.Start();
                 held.Wait();
 
-                Assert.False(helper.CMDWarperWithLock(() => { runs++; }, 50));
-                Assert.False(helper.CMDWarperWithLock(() => { runs++; return "read"; }, out string model, 50));
+                Assert.False(helper.CMDWrapperWithLock(() => { runs++; }, 50));
+                Assert.False(helper.CMDWrapperWithLock(() => { runs++; return "read"; }, out string model, 50));
                 release.Set();
                 holder.Join();
             }
@@ -118,8 +118,8 @@ namespace D07.Client.Tests
             var helper = new CMDHelper { TimeOutHandler = e => reported++, ReadErrorDataHandler = e => reported++ };
             helper.Dispose();
 
-            Assert.False(helper.CMDWarperWithLock(() => { throw new TimeoutException(); }));
-            helper.CMDWarper(() => { throw new ReadErrorDataException("bad frame"); });
+            Assert.False(helper.CMDWrapperWithLock(() => { throw new TimeoutException(); }));
+            helper.CMDWrapper(() => { throw new ReadErrorDataException("bad frame"); });
 
             Assert.Equal(0, reported);
         }

@@ -96,7 +96,7 @@ namespace D07.Client.UI.Controls {
             JobSettingHelper.JobSettings.CarParmamters.FuelType = temp;
             if (!CanSend()) return;
 
-            SendCMDWarp(() => Devices.DeviceController.Instence.SetFuelType(temp));
+            SendCMDWrap(() => Devices.DeviceController.Instence.SetFuelType(temp));
         }
 
         private void ddlCylinders_SelectedIndexChanged(object sender, EventArgs e) {
@@ -106,7 +106,7 @@ namespace D07.Client.UI.Controls {
             JobSettingHelper.JobSettings.CarParmamters.Cylinders = temp;
             if (!CanSend()) return;
 
-            SendCMDWarp(() => Devices.DeviceController.Instence.SetCylinders(temp));
+            SendCMDWrap(() => Devices.DeviceController.Instence.SetCylinders(temp));
         }
 
         private void ddlIgnitionType_SelectedIndexChanged(object sender, EventArgs e) {
@@ -116,7 +116,7 @@ namespace D07.Client.UI.Controls {
             JobSettingHelper.JobSettings.CarParmamters.IgnitionType = temp;
             if (!CanSend()) return;
 
-            SendCMDWarp(() => Devices.DeviceController.Instence.SetIgnitionType(temp));
+            SendCMDWrap(() => Devices.DeviceController.Instence.SetIgnitionType(temp));
         }
 
         private void ddlInjection_SelectedIndexChanged(object sender, EventArgs e) {
@@ -126,7 +126,7 @@ namespace D07.Client.UI.Controls {
             JobSettingHelper.JobSettings.CarParmamters.Injection = temp;
             if (!CanSend()) return;
 
-            SendCMDWarp(() => Devices.DeviceController.Instence.SetInjection(temp));
+            SendCMDWrap(() => Devices.DeviceController.Instence.SetInjection(temp));
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace D07.Client.UI.Controls {
             JobSettingHelper.JobSettings.CarParmamters.PRMSource = temp;
             if (!CanSend()) return;
 
-            SendCMDWarp(() => Devices.DeviceController.Instence.SetPRMSource(temp));
+            SendCMDWrap(() => Devices.DeviceController.Instence.SetPRMSource(temp));
         }
 
 
@@ -154,7 +154,7 @@ namespace D07.Client.UI.Controls {
             JobSettingHelper.JobSettings.CarParmamters.NoInjAutoOff = temp;
             if (!CanSend()) return;
 
-            SendCMDWarp(() => Devices.DeviceController.Instence.SetNoInjAutoOff(temp));
+            SendCMDWrap(() => Devices.DeviceController.Instence.SetNoInjAutoOff(temp));
         }
 
         private void cbHotStart_CheckedChanged(object sender, EventArgs e) {
@@ -162,7 +162,7 @@ namespace D07.Client.UI.Controls {
             JobSettingHelper.JobSettings.CarParmamters.HotStart = temp;
             if (!CanSend()) return;
 
-            SendCMDWarp(() => Devices.DeviceController.Instence.SetHotStart(temp));
+            SendCMDWrap(() => Devices.DeviceController.Instence.SetHotStart(temp));
         }
 
 
@@ -190,8 +190,8 @@ namespace D07.Client.UI.Controls {
         /// <summary>
         /// CMDHelper is assigned on Load. A send before Load dereferences null.
         /// </summary>
-        void SendCMDWarp(Action func) {
-            CMDHelper.CMDWarperWithLock(func, 2000);
+        void SendCMDWrap(Action func) {
+            CMDHelper.CMDWrapperWithLock(func, 2000);
         }
 
         #endregion
