@@ -68,9 +68,9 @@ namespace D07.Client.UI.Controls
         /// True gives the hovered look, with the hover text colour and no shadow strip. Nothing in
         /// this class calls it on hover.
         /// </summary>
-        public void SwitchMode(bool flag)
+        public void SwitchMode(bool hover)
         {
-            if (flag)
+            if (hover)
             {
                 this.labMenuText.ForeColor = this.TextColorOnHover;
                 this.pbMenuShadow.Hide();
